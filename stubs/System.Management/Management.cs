@@ -166,7 +166,7 @@ namespace System.Management
             {
                 if (lines[i].Split('\t')[0] == name)
                 {
-                    lines[i] = string.Join("\t", service).TrimEnd('\t');
+                    lines[i] = string.Join("\t", service, 0, service[5] == null ? 5 : 6);
                 }
             }
             File.WriteAllLines(file, lines);
