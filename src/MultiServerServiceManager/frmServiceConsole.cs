@@ -61,8 +61,15 @@ namespace MultiServerServiceManager
                                  
                                      richtextAppendandcolor("Stopping service " + DispTxt, Color.Blue);
                                      richtextAppendandcolor("\n", Color.Blue);
-                                     mos.InvokeMethod("StopService", null);
-                                     richtextAppendandcolor("Service " + DispTxt + " Stopped", Color.Blue);
+                                     object stopResult = mos.InvokeMethod("StopService", null);
+                                     if (Convert.ToInt32(stopResult.ToString()) == 0)
+                                     {
+                                         richtextAppendandcolor("Service " + DispTxt + " Stopped", Color.Blue);
+                                     }
+                                     else
+                                     {
+                                         richtextAppendandcolor("Unable to stop Service " + DispTxt + " Returned error code  " + stopResult.ToString(), Color.Red);
+                                     }
                                      richtextAppendandcolor("\n", Color.Blue);
                                  }
 
@@ -105,12 +112,19 @@ namespace MultiServerServiceManager
                                  // Every processed row waits three seconds here, whatever the
                                  // action, before any start is attempted.
                                  Thread.Sleep(3000);
-                                 if ((Action == "Start" || Action == "ChangePassword") && state != "Started" && startmode != "Disabled")
+                                 if (((Action == "Start" && state != "Running") || Action == "ChangePassword") && startmode != "Disabled")
                                  {
                                      richtextAppendandcolor("Starting service " + DispTxt, Color.Blue);
                                      richtextAppendandcolor("\n", Color.Blue);
-                                     mos.InvokeMethod("StartService", null);
-                                     richtextAppendandcolor("Service " + DispTxt + " Started", Color.Blue);
+                                     object startResult = mos.InvokeMethod("StartService", null);
+                                     if (Convert.ToInt32(startResult.ToString()) == 0)
+                                     {
+                                         richtextAppendandcolor("Service " + DispTxt + " Started", Color.Blue);
+                                     }
+                                     else
+                                     {
+                                         richtextAppendandcolor("Unable to start Service " + DispTxt + " Returned error code  " + startResult.ToString(), Color.Red);
+                                     }
                                      richtextAppendandcolor("\n", Color.Blue);
                                      
                                  }

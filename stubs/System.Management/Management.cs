@@ -120,6 +120,11 @@ namespace System.Management
             string[] service = Read();
             if (methodName == "StopService" || methodName == "StartService")
             {
+                // A service that is not stopped cannot be started: 10, Service Already Running.
+                if (methodName == "StartService" && service[2] != "Stopped")
+                {
+                    return 10u;
+                }
                 service[2] = methodName == "StartService" ? "Running" : "Stopped";
             }
             else if (methodName == "Change")
