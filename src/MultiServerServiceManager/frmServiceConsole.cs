@@ -27,7 +27,6 @@ namespace MultiServerServiceManager
                      if (Convert.ToInt16(dr.Cells[0].Value) == 1)
                      {
                          SrvcName = dr.Cells[2].Value.ToString();
-                         ConnectionOptions Conn = new ConnectionOptions();
                          string connect = @"\\" + Machinename + @"\root\cimv2";
                          ManagementScope scope = new ManagementScope(connect);
                          scope.Connect();
@@ -43,8 +42,6 @@ namespace MultiServerServiceManager
                              string startmode = mos.GetPropertyValue("StartMode").ToString();
                              string DispTxt = DisplayName;
                              
-                             string subpath = "Win32_Service.Name='" + servicename + "'";
-                       
                                  if (servicename == SrvcName)
                              {
                                  richtextAppendandcolor("----------------------------------------------------------------------------------------------------------", Color.Blue);
@@ -195,7 +192,6 @@ namespace MultiServerServiceManager
                         string servicename = mos.GetPropertyValue("Name").ToString();
                         string state = mos.GetPropertyValue("State").ToString();
                         string startmode = mos.GetPropertyValue("StartMode").ToString();
-                        string DispTxt = DisplayName;
                         string Username = mos.GetPropertyValue("StartName").ToString();
                         dGridServices.Rows.Add();
                         int RowCount = dGridServices.RowCount - 1;

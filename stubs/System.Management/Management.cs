@@ -11,10 +11,6 @@ using System.Runtime.InteropServices;
 
 namespace System.Management
 {
-    public class ConnectionOptions
-    {
-    }
-
     public class ObjectGetOptions
     {
     }
