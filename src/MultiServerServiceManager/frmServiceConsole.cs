@@ -40,13 +40,12 @@ namespace MultiServerServiceManager
                              string servicename = mos.GetPropertyValue("Name").ToString();
                              string state = mos.GetPropertyValue("State").ToString();
                              string startmode = mos.GetPropertyValue("StartMode").ToString();
-                             string DispTxt = DisplayName;
                              
                                  if (servicename == SrvcName)
                              {
                                  richtextAppendandcolor("----------------------------------------------------------------------------------------------------------", Color.Blue);
                                  richtextAppendandcolor("\n", Color.Blue);
-                                 richtextAppendandcolor("Processing " + DispTxt + " .... ", Color.Blue);
+                                 richtextAppendandcolor("Processing " + DisplayName + " .... ", Color.Blue);
                                  rtxtOutput.AppendText("\n");
                              
                                  // ChangePassword stops the service first and starts it again
@@ -56,30 +55,30 @@ namespace MultiServerServiceManager
                                  {
                              
                                  
-                                     richtextAppendandcolor("Stopping service " + DispTxt, Color.Blue);
+                                     richtextAppendandcolor("Stopping service " + DisplayName, Color.Blue);
                                      richtextAppendandcolor("\n", Color.Blue);
                                      object stopResult = mos.InvokeMethod("StopService", null);
                                      if (Convert.ToInt32(stopResult.ToString()) == 0)
                                      {
-                                         richtextAppendandcolor("Service " + DispTxt + " Stopped", Color.Blue);
+                                         richtextAppendandcolor("Service " + DisplayName + " Stopped", Color.Blue);
                                      }
                                      else
                                      {
-                                         richtextAppendandcolor("Unable to stop Service " + DispTxt + " Returned error code  " + stopResult.ToString(), Color.Red);
+                                         richtextAppendandcolor("Unable to stop Service " + DisplayName + " Returned error code  " + stopResult.ToString(), Color.Red);
                                      }
                                      richtextAppendandcolor("\n", Color.Blue);
                                  }
 
                                  if (startmode == "Disabled")
                                  {
-                                     richtextAppendandcolor("Unable to start\\stop the service " + DispTxt + " as service is " + startmode, Color.Red);
+                                     richtextAppendandcolor("Unable to start\\stop the service " + DisplayName + " as service is " + startmode, Color.Red);
                                      richtextAppendandcolor("\n", Color.Blue);
 
                                  }
                                  if (Action == "ChangePassword")
                                  {
                            
-                                     richtextAppendandcolor("Changing Password service " + DispTxt, Color.Blue);
+                                     richtextAppendandcolor("Changing Password service " + DisplayName, Color.Blue);
                                      richtextAppendandcolor("\n", Color.Blue);
                                      string keypath = string.Format(@"\\{0}\root\cimv2:Win32_Service.Name='{1}'", rtxtMachinename.Text, servicename);
                                      using (ManagementObject sp = new ManagementObject(new ManagementPath(keypath)))
@@ -92,12 +91,12 @@ namespace MultiServerServiceManager
                                          // to the log unchanged as an error code.
                                          if (Convert.ToInt32(newResult.ToString()) == 0)
                                          {
-                                             richtextAppendandcolor(" Service " + DispTxt + " Password Changed", Color.Blue);
+                                             richtextAppendandcolor(" Service " + DisplayName + " Password Changed", Color.Blue);
                                              richtextAppendandcolor("\n", Color.Blue);
                                          }
                                          else
                                          {
-                                             richtextAppendandcolor("Unable to change Service " + DispTxt + " Password ", Color.Red);
+                                             richtextAppendandcolor("Unable to change Service " + DisplayName + " Password ", Color.Red);
                                              richtextAppendandcolor("Returned error code  " + newResult.ToString(), Color.Red);
                                              richtextAppendandcolor("\n", Color.Blue);
                                          }
@@ -111,21 +110,21 @@ namespace MultiServerServiceManager
                                  Thread.Sleep(3000);
                                  if (((Action == "Start" && state != "Running") || Action == "ChangePassword") && startmode != "Disabled")
                                  {
-                                     richtextAppendandcolor("Starting service " + DispTxt, Color.Blue);
+                                     richtextAppendandcolor("Starting service " + DisplayName, Color.Blue);
                                      richtextAppendandcolor("\n", Color.Blue);
                                      object startResult = mos.InvokeMethod("StartService", null);
                                      if (Convert.ToInt32(startResult.ToString()) == 0)
                                      {
-                                         richtextAppendandcolor("Service " + DispTxt + " Started", Color.Blue);
+                                         richtextAppendandcolor("Service " + DisplayName + " Started", Color.Blue);
                                      }
                                      else
                                      {
-                                         richtextAppendandcolor("Unable to start Service " + DispTxt + " Returned error code  " + startResult.ToString(), Color.Red);
+                                         richtextAppendandcolor("Unable to start Service " + DisplayName + " Returned error code  " + startResult.ToString(), Color.Red);
                                      }
                                      richtextAppendandcolor("\n", Color.Blue);
                                      
                                  }
-                                 richtextAppendandcolor("Processing " + DispTxt + " Completed ", Color.Blue);
+                                 richtextAppendandcolor("Processing " + DisplayName + " Completed ", Color.Blue);
                                  richtextAppendandcolor("\n", Color.Blue);
                                  richtextAppendandcolor("----------------------------------------------------------------------------------------------------------", Color.Blue);
                              }
